@@ -380,9 +380,9 @@ namespace WindowsFormsApplication1
                                 }
                             }
                             sw.Close(); // Fecha o arquivo csv
-                            // Remove(2, 11) drops "\line-up.csv" after the two-character drive
+                            // Remove(2, 12) drops "\line-up.csv" after the two-character drive
                             // name. Example: "E:\line-up.csv" is shown as "E:".
-                            MessageBox.Show(string.Format("Arquivo salvo no equipamento {0}, ele já pode ser desconectado", file_path[form3.drive].ToString().Remove(2, 11))); // Mensagem de sucesso
+                            MessageBox.Show(string.Format("Arquivo salvo no equipamento {0}, ele já pode ser desconectado", file_path[form3.drive].ToString().Remove(2, 12))); // Mensagem de sucesso
                         }
                         #endregion
                     }
@@ -434,8 +434,9 @@ namespace WindowsFormsApplication1
                         // Splitting on CR, LF and comma with empty parts removed turns each line
                         // into three tokens: number, quoted name, quoted type.
                         string[] words = str.Split(MyChar, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
-                        // The upper bound only checks i+1; the type token is read at i+2.
-                        for (int i = 0; i < words.Count() - 1; i++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for 
+                        // The upper bound keeps the type token, read at i+2, inside the array; a
+                        // record cut short at the end of the file is left unread.
+                        for (int i = 0; i < words.Count() - 2; i++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for 
                         {
                             // Only a token that parses as an integer starts a record; quoted name
                             // and type tokens fail the parse and are skipped.
@@ -505,7 +506,7 @@ namespace WindowsFormsApplication1
                         contador = 0; // iterador nativo       
                         // Same parsing as the multi-instrument branch, but without the character
                         // filter on the name.
-                        for (; contador < words.Count() - 1; contador++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for
+                        for (; contador < words.Count() - 2; contador++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for
                         {
                             if (int.TryParse(words[contador].ToString(), out caps)) // Se a palavra da caixa de texto (words) for integer, faça:
                             {
@@ -596,6 +597,9 @@ namespace WindowsFormsApplication1
         }
         private void apertar_tecla(object sender, KeyPressEventArgs e) //Uso na caixa de texto para saber se a tecla apertada aconteceu na interface
         {
+            // Recusa a tecla fora dos símbolos permitidos em validateTextCharacterCustomized;
+            // teclas de controle, como o Backspace, passam
+            e.Handled = !char.IsControl(e.KeyChar) && !Regex.IsMatch(e.KeyChar.ToString(), @"[A-Za-z0-9 _.&!-]");
         }
 
         /// <summary>
@@ -622,9 +626,9 @@ namespace WindowsFormsApplication1
                         ',' }; //variável char que o separador do StreamReader é esse
                     string[] words = text.Split(MyChar, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
                     contador = 0;// Iterador nativo
-                    // A file that ends in the middle of a record can make the words[2 + contador]
-                    // read go past the end of the array.
-                    for (; contador < words.Count() - 1; contador++)//O contador vai ser menor que o tamanho da string words * 2 + 156
+                    // A record cut short at the end of the file is left unread, so the
+                    // words[2 + contador] read stays inside the array.
+                    for (; contador < words.Count() - 2; contador++)//O contador vai ser menor que o tamanho da string words * 2 + 156
                     {
                         if (int.TryParse(words[contador].ToString(), out caps))//Se a palavra da caixa de texto (words) for integer, faça:
                         {

@@ -30,14 +30,13 @@ namespace WindowsFormsApplication1
             for (int i = 0; i < filepath.Count; i++) // Para cada botão que há na arraulist, criar o botão
             {
                 lista_botoes[i] = new Button();
-                // Every 10 buttons the row moves down 100 px, but x keeps growing with i, so the
-                // new row does not go back to the left.
+                // Every 10 buttons the row moves down 100 px and starts again at the left.
                 if (i % 10 == 0 && i != 0)
                 {
                     posicao_tamanho += 100;
                 }
-                // Example: i = 3 gives a button at x = 30 + 3*70 = 240.
-                lista_botoes[i].Location = new Point(30+(i*70), posicao_tamanho); // Os botões dos equipamentos localizam onde ela vai ser criada
+                // Example: i = 13 gives a button at x = 30 + 3*70 = 240.
+                lista_botoes[i].Location = new Point(30+((i % 10)*70), posicao_tamanho); // Os botões dos equipamentos localizam onde ela vai ser criada
                 lista_botoes[i].Name = "Botoes" + i; // O nome do botão
                 lista_botoes[i].Size = new Size(60, 60); // Tamanho do botão dos equipamentos
                 // Remove(3, 11) keeps the first three characters. Example: "E:\line-up.csv"
