@@ -30,6 +30,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         ArrayList outros_drives = new ArrayList(); //Criar uma array de diversos drives que vai ser verificao se o drive esta carregado no PC
         ToolStripStatusLabel toolStripStatusLabel1 = new ToolStripStatusLabel(); //Cria a variável toolStripStatusLabel1
+        const string simbolos_proibidos = @"[^A-Za-z0-9 _.&!-]"; // Símbolos não permitidos no nome do canal
 
         public Form1()
         {
@@ -593,13 +594,13 @@ namespace WindowsFormsApplication1
             TextBox currentTextBox = (TextBox)sender;
             // Setting Text from inside TextChanged raises the event again; the second pass finds
             // nothing to remove, which ends the repeat.
-            currentTextBox.Text = Regex.Replace(currentTextBox.Text, @"[^A-Za-z0-9 _.&!-]", ""); //Símbolos não permitido dentro da caixa de texto
+            currentTextBox.Text = Regex.Replace(currentTextBox.Text, simbolos_proibidos, ""); //Símbolos não permitido dentro da caixa de texto
         }
         private void apertar_tecla(object sender, KeyPressEventArgs e) //Uso na caixa de texto para saber se a tecla apertada aconteceu na interface
         {
-            // Recusa a tecla fora dos símbolos permitidos em validateTextCharacterCustomized;
-            // teclas de controle, como o Backspace, passam
-            e.Handled = !char.IsControl(e.KeyChar) && !Regex.IsMatch(e.KeyChar.ToString(), @"[A-Za-z0-9 _.&!-]");
+            // Recusa a tecla proibida, como em validateTextCharacterCustomized; teclas de controle,
+            // como o Backspace, passam
+            e.Handled = !char.IsControl(e.KeyChar) && Regex.IsMatch(e.KeyChar.ToString(), simbolos_proibidos);
         }
 
         /// <summary>
