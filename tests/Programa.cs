@@ -20,7 +20,6 @@ namespace WindowsFormsApplication1.Tests
     {
         public readonly string Pasta = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         public readonly List<string> Mensagens = new List<string>();
-        readonly List<string> inesperados = new List<string>();
         public readonly Form1 Form;
 
         public Programa(params string[] discos)
@@ -77,6 +76,7 @@ namespace WindowsFormsApplication1.Tests
         {
             Queue<Action<Form>> fila = new Queue<Action<Form>>(respostas);
             Form respondido = null;
+            List<string> inesperados = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
