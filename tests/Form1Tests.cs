@@ -58,7 +58,7 @@ namespace WindowsFormsApplication1.Tests
         {
             using (Programa p = new Programa("E: 8192"))
             {
-                // The last record has no type, as Salvar writes it when the type is left empty.
+                // The last record has no type token.
                 File.WriteAllText(Path.Combine(p.Pasta, "E:\\line-up.csv"), "2,\"GLOBO\",\"D\"\r\n157,\"ULTIMO\",\"A\"\r\n3,\"\",");
                 p.Nome(4).Text = "VELHO";
                 p.Clicar("Abrir do equipamento");
@@ -98,7 +98,7 @@ namespace WindowsFormsApplication1.Tests
                 p.Nome(2).Text = "GLOBO";
                 p.Tipo(2).SelectedIndex = 0;
                 p.Clicar("Salvar no equipamento", p.Ok);
-                Assert.StartsWith("2,\"GLOBO\",\"D\"" + Environment.NewLine + "3,\"\",4,\"\",", p.Ler("E:\\line-up.csv"));
+                Assert.StartsWith("2,\"GLOBO\",\"D\"" + Environment.NewLine + "3,\"\",\"\"" + Environment.NewLine + "4,", p.Ler("E:\\line-up.csv"));
                 Assert.Equal(new[] { "Arquivo salvo no equipamento, ele já pode ser desconectado" }, p.Mensagens);
             }
         }
@@ -115,7 +115,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(new[] { "usb-disks.txt" }, Directory.GetFiles(p.Pasta).Select(Path.GetFileName));
 
                 p.Clicar("Salvar no equipamento", Programa.Botao("F:\\"), p.Ok);
-                Assert.EndsWith(",157,\"ULTIMO\",\"V\"" + Environment.NewLine, p.Ler("F:\\line-up.csv"));
+                Assert.EndsWith(Environment.NewLine + "157,\"ULTIMO\",\"V\"" + Environment.NewLine, p.Ler("F:\\line-up.csv"));
                 Assert.False(File.Exists(e));
                 Assert.Equal("Arquivo salvo no equipamento F:, ele já pode ser desconectado", p.Mensagens.Last());
 
@@ -137,8 +137,8 @@ namespace WindowsFormsApplication1.Tests
                 p.Tipo(157).SelectedIndex = 1;
                 p.Clicar("Salvar", Programa.Arquivo(arquivo));
                 string salvo = File.ReadAllText(arquivo);
-                Assert.StartsWith("2,\"GLOBO\",\"D\"" + Environment.NewLine + "3,\"\",", salvo);
-                Assert.EndsWith(",157,\"ULTIMO\",\"A\"" + Environment.NewLine, salvo);
+                Assert.StartsWith("2,\"GLOBO\",\"D\"" + Environment.NewLine + "3,\"\",\"\"" + Environment.NewLine, salvo);
+                Assert.EndsWith(Environment.NewLine + "157,\"ULTIMO\",\"A\"" + Environment.NewLine, salvo);
 
                 p.Clicar("Limpar");
                 Assert.All(Enumerable.Range(2, 156), c => Assert.Equal("", p.Nome(c).Text));
@@ -150,14 +150,12 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
-        public void Abrir_um_arquivo_salvo_sem_tipos()
+        public void Abrir_um_arquivo_cujo_ultimo_canal_nao_tem_tipo()
         {
             using (Programa p = new Programa())
             {
                 string arquivo = Path.Combine(p.Pasta, "novo.csv");
-                p.Nome(2).Text = "GLOBO";
-                p.Clicar("Salvar", Programa.Arquivo(arquivo));
-                p.Nome(2).Text = "";
+                File.WriteAllText(arquivo, "2,\"GLOBO\",\"\"\r\n3,\"SBT\",");
                 p.Clicar("Abrir", Programa.Arquivo(arquivo));
                 Assert.Equal("GLOBO", p.Nome(2).Text);
             }

@@ -299,8 +299,8 @@ namespace WindowsFormsApplication1
                     sw.Write(listaLabels[x].Text); // Recebe o texto da label (número) como variável para StreamWriter
                     // Each line has the form number,"NAME","T". Example: 2,"GLOBO","D".
                     sw.Write(",\"" + listaTextBox[x].Text + "\","); // Recebe o texto da caixa de texto como variável para StreamWriter
-                    // A combo with no selection matches none of the three checks, so that line is
-                    // written without a type and without a line break.
+                    // A combo with no selection gets the empty type "", so each channel keeps
+                    // its own line.
                     if (listaComboBox[x].Text.Equals("Digital")) //Se a caixa de combo presente for igual á Digital, faça:
                     {
                         sw.WriteLine("\"D\""); // Caso verdade, escreve a letra "D" dentro do StreamWriter
@@ -313,6 +313,10 @@ namespace WindowsFormsApplication1
                         {
                             sw.WriteLine("\"V\""); // Caso verdade, escreve a letra "V" dentro do StreamWriter
                         }
+                    if (listaComboBox[x].Text.Equals("")) //Se a caixa de combo estiver sem tipo escolhido, faça:
+                    {
+                        sw.WriteLine("\"\""); // Escreve o tipo vazio e termina a linha, para o canal não se juntar ao próximo
+                    }
                 }
                 #endregion
                 sw.Close(); // Fecha o arquivo csv
@@ -352,6 +356,10 @@ namespace WindowsFormsApplication1
                                 {
                                     sw.WriteLine("\"V\""); // Caso verdade, escreve a letra "V" dentro do StreamWriter
                                 }
+                                if (listaComboBox[i].Text.Equals("")) //Se a caixa de combo estiver sem tipo escolhido, faça:
+                                {
+                                    sw.WriteLine("\"\""); // Escreve o tipo vazio e termina a linha, para o canal não se juntar ao próximo
+                                }
                             }
                             teste++;
                             sw.Close(); // Fecha o arquivo csv
@@ -378,6 +386,10 @@ namespace WindowsFormsApplication1
                                 if (listaComboBox[x].Text.Equals("Vago")) //Se a caixa de combo presente for igual á Vago, faça:
                                 {
                                     sw.WriteLine("\"V\""); // Caso verdade, escreve a letra "V" dentro do StreamWriter
+                                }
+                                if (listaComboBox[x].Text.Equals("")) //Se a caixa de combo estiver sem tipo escolhido, faça:
+                                {
+                                    sw.WriteLine("\"\""); // Escreve o tipo vazio e termina a linha, para o canal não se juntar ao próximo
                                 }
                             }
                             sw.Close(); // Fecha o arquivo csv
@@ -578,6 +590,10 @@ namespace WindowsFormsApplication1
                     if (listaComboBox[j].Text.Equals("Vago")) //Se a caixa de combo presente for igual á Vago, faça:
                     {
                         sw.WriteLine("\"V\""); // Caso verdade, escreve a letra "V" dentro do StreamWriter
+                    }
+                    if (listaComboBox[j].Text.Equals("")) //Se a caixa de combo estiver sem tipo escolhido, faça:
+                    {
+                        sw.WriteLine("\"\""); // Escreve o tipo vazio e termina a linha, para o canal não se juntar ao próximo
                     }
                 }
                 #endregion
