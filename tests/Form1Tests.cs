@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1.Tests
         {
             using (Programa p = new Programa(Enumerable.Range(0, 12).Select(n => (char)('E' + n) + ": 8192").ToArray()))
             {
-                File.WriteAllText(Path.Combine(p.Pasta, "F:\\line-up.csv"), "5,\"SBT\",\"V\"\r\n6,\"\",");
+                File.WriteAllText(Path.Combine(p.Pasta, "F:\\line-up.csv"), "5,\"SBT 2!\",\"V\"\r\n7,\"123\",\"D\"\r\n6,\"\",");
                 Form escolha = null;
                 p.Clicar("Abrir do equipamento", dialogo => { escolha = dialogo; dialogo.Close(); });
                 // Twelve instruments: the 11th button starts a second row at the left.
@@ -82,7 +82,8 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal("", p.Nome(5).Text);
 
                 p.Clicar("Abrir do equipamento", Programa.Botao("F:\\"));
-                Assert.Equal("SBT", p.Nome(5).Text);
+                // A name made only of digits stays a name, and does not fill channel 123.
+                Assert.Equal(new[] { "SBT 2!", "123", "" }, new[] { 5, 7, 123 }.Select(c => p.Nome(c).Text));
                 Assert.Equal("Vago", p.Tipo(5).Text);
 
                 p.Clicar("Abrir do equipamento", Programa.Botao("G:\\"), p.Ok);

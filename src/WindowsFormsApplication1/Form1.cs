@@ -462,10 +462,10 @@ namespace WindowsFormsApplication1
                                     // matter.
                                     if (caps == Convert.ToInt32(listaLabels[j].Text.ToString())) // Se o CAP for igual á da label, faça:
                                     {
-                                        // This is the only reader that filters the name. The range
-                                        // &-_ takes in every character from '&' to '_', quotes
-                                        // included, which the following Trim then removes.
-                                        words[i + 1] = Regex.Replace(words[i + 1], "[^A-Z.&-_0-9]", ""); // Símbolos presente dentro dessa área é permitida
+                                        // This is the only reader that filters the name. It keeps
+                                        // the quotes, which the following Trim removes, so a name
+                                        // made only of digits is not taken for a channel number.
+                                        words[i + 1] = Regex.Replace(words[i + 1], "[^A-Z.&\\-_0-9 !\"]", ""); // Símbolos presente dentro dessa área é permitida
                                         listaTextBox[j].Text = words[i + 1].Trim('"');// Transformar o que o word está lendo para o texto da caixa de texto
                                         // The checks run in the order D, A, V and the last match
                                         // wins, so a token holding several of these letters ends
