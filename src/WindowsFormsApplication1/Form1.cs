@@ -107,6 +107,8 @@ namespace WindowsFormsApplication1
                     if(e.Disk.Name == drives)
                     {
                         contador_outros--;
+                        outros_drives.Remove(drives); // Remove o drive, para o evento seguinte não o contar de novo
+                        break;
                     }
                 }
                 foreach (string drives in file_path)// Para cada drive que está na array drives, faça:
@@ -675,6 +677,7 @@ namespace WindowsFormsApplication1
                 #region // Catch
                 catch (IOException) //capturar o erro
                 {
+                    MessageBox.Show("Não foi possível ler o arquivo " + name_file); // Mensagem de quando o arquivo está bloqueado ou não pode ser lido
                 }
                 #endregion
             }
