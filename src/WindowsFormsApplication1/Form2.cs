@@ -52,9 +52,9 @@ namespace WindowsFormsApplication1
         }
         private void Clicar_botao(object sender, EventArgs e) //Quando o botão é apertado, ele pega o índice dele e passa pra uma variável drive e encerra a interface
         {
-            var LinkLabelo = sender as Button; 
+            var botao = sender as Button; 
             // Tag holds an int, so the conversion gives back the index in filepath.
-            drive = Convert.ToInt32(LinkLabelo.Tag); //Tag do botão = drive
+            drive = Convert.ToInt32(botao.Tag); //Tag do botão = drive
             this.Close(); // Encerra o interface
         }
         private void Form2_Load(object sender, EventArgs e)
