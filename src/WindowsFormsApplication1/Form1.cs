@@ -565,18 +565,16 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void button4_Click(object sender, EventArgs e) // Botão da interface - salvar
         {
-            SaveFileDialog open_dialog = new SaveFileDialog(); // Abrir a caixa de dialogo
-            open_dialog.Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*"; //Filtro de arquivos que vai ser gravado para exportar
-            open_dialog.FilterIndex = 2; 
-            open_dialog.RestoreDirectory = true; // retornar o diretório no computador
-            if (open_dialog.ShowDialog() == DialogResult.OK) //Quando clicar no botão ok na janela Abrir, faça:
+            SaveFileDialog save_dialog = new SaveFileDialog(); // Abrir a caixa de dialogo
+            save_dialog.Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*"; //Filtro de arquivos que vai ser gravado para exportar
+            save_dialog.FilterIndex = 2; 
+            save_dialog.RestoreDirectory = true; // retornar o diretório no computador
+            if (save_dialog.ShowDialog() == DialogResult.OK) //Quando clicar no botão ok na janela Salvar, faça:
             {
                 #region Salvar o arquivo csv com a codificação ANSI (ASCII)
-                // This local file_path is a FileStream that hides the form's list of paths inside
-                // this block.
-                FileStream file_path = new FileStream(open_dialog.FileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+                FileStream arquivo = new FileStream(save_dialog.FileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                 // With ASCII, characters above 127 are written as '?'.
-                StreamWriter sw = new StreamWriter(file_path, Encoding.ASCII);
+                StreamWriter sw = new StreamWriter(arquivo, Encoding.ASCII);
                 for (int j = 0; j < 156; j++)//Para cada letra, faça:
                 {
                     sw.Write(listaLabels[j].Text); // Recebe o texto da label (número) como variável para StreamWriter
