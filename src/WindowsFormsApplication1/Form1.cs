@@ -441,28 +441,28 @@ namespace WindowsFormsApplication1
                         StreamReader sr = new StreamReader(file_path[form2.drive].ToString()); // Recebe o file_path como variável para o streamReader com a variável sr
                         string str = sr.ReadToEnd(); //String que vai ler todo o arquivo dentro do StreamReader e armazenar na string
                         #region Faz a leitura do StreamReader
-                        int caps; // variável que vai servir para gerar a lógica
-                        char[] MyChar = {
+                        int numero_canal; // número do canal lido do arquivo
+                        char[] separadores = {
                                         '\r',
                                         '\n',
                                         ',' }; //variável char que o separador do StreamReader é esse
                         // Splitting on CR, LF and comma with empty parts removed turns each line
                         // into three tokens: number, quoted name, quoted type.
-                        string[] words = str.Split(MyChar, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
+                        string[] words = str.Split(separadores, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
                         // The upper bound keeps the type token, read at i+2, inside the array; a
                         // record cut short at the end of the file is left unread.
                         for (int i = 0; i < words.Count() - 2; i++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for 
                         {
                             // Only a token that parses as an integer starts a record; quoted name
                             // and type tokens fail the parse and are skipped.
-                            if (int.TryParse(words[i].ToString(), out caps)) // Se a palavra da caixa de texto (words) for integer, faça:
+                            if (int.TryParse(words[i].ToString(), out numero_canal)) // Se a palavra da caixa de texto (words) for integer, faça:
                             {
                                 for (int j = 0; j < 156; j++) // Para cada caixa de texto presente na interface, faça:
                                 {
                                     // The record goes to the box whose label holds the same
                                     // channel number, so the order of lines in the file does not
                                     // matter.
-                                    if (caps == Convert.ToInt32(listaLabels[j].Text.ToString())) // Se o CAP for igual á da label, faça:
+                                    if (numero_canal == Convert.ToInt32(listaLabels[j].Text.ToString())) // Se o número do canal for igual ao da label, faça:
                                     {
                                         // This is the only reader that filters the name. It keeps
                                         // the quotes, which the following Trim removes, so a name
@@ -512,22 +512,22 @@ namespace WindowsFormsApplication1
                         string str = sr.ReadToEnd(); //String que vai ler todo o arquivo dentro do StreamReader e armazenar na string
                         int contador = 0; // iterador nativo          
                         #region Faz a leitura do StreamReader
-                        int caps; // variável que vai servir para gerar a lógica
-                        char[] MyChar = {
+                        int numero_canal; // número do canal lido do arquivo
+                        char[] separadores = {
                                         '\r',
                                         '\n',
                                         ',' }; //variável char que o separador do StreamReader é esse
-                        string[] words = str.Split(MyChar, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
+                        string[] words = str.Split(separadores, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
                         contador = 0; // iterador nativo       
                         // Same parsing as the multi-instrument branch, but without the character
                         // filter on the name.
                         for (; contador < words.Count() - 2; contador++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for
                         {
-                            if (int.TryParse(words[contador].ToString(), out caps)) // Se a palavra da caixa de texto (words) for integer, faça:
+                            if (int.TryParse(words[contador].ToString(), out numero_canal)) // Se a palavra da caixa de texto (words) for integer, faça:
                             {
                                 for (int j = 0; j < 156; j++) // Para cada caixa de texto presente na interface, faça:
                                 {
-                                    if (caps == Convert.ToInt32(listaLabels[j].Text.ToString())) // Se o CAP for igual á da label, faça:
+                                    if (numero_canal == Convert.ToInt32(listaLabels[j].Text.ToString())) // Se o número do canal for igual ao da label, faça:
                                     {
                                         listaTextBox[j].Text = words[contador + 1].Trim('"');// Transformar o que o word está lendo para o texto da caixa de texto
                                         if (words[2 + contador].Contains("D")) //Se a palavra for igual á D, faça:
@@ -636,22 +636,22 @@ namespace WindowsFormsApplication1
                     string text = File.ReadAllText(name_file); // Ler o arquivo
                     #region Ler o arquivo dentro da StreamReader
                     int contador = 0; // Iterador nativo
-                    int caps; // variável global para a lógica
-                    char[] MyChar = {
+                    int numero_canal; // número do canal lido do arquivo
+                    char[] separadores = {
                         '\r',
                         '\n',
                         ',' }; //variável char que o separador do StreamReader é esse
-                    string[] words = text.Split(MyChar, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
+                    string[] words = text.Split(separadores, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
                     contador = 0;// Iterador nativo
                     // A record cut short at the end of the file is left unread, so the
                     // words[2 + contador] read stays inside the array.
                     for (; contador < words.Count() - 2; contador++)//O contador vai ser menor que o tamanho da string words * 2 + 156
                     {
-                        if (int.TryParse(words[contador].ToString(), out caps))//Se a palavra da caixa de texto (words) for integer, faça:
+                        if (int.TryParse(words[contador].ToString(), out numero_canal))//Se a palavra da caixa de texto (words) for integer, faça:
                         {
                             for (int j = 0; j < 156; j++)// Para cada caixa de texto presente na interface, faça:
                             {
-                                if (caps == Convert.ToInt32(listaLabels[j].Text.ToString()))//Se o CAP for igual á da label, faça:
+                                if (numero_canal == Convert.ToInt32(listaLabels[j].Text.ToString()))//Se o número do canal for igual ao da label, faça:
                                 {
                                     listaTextBox[j].Text = words[contador + 1].Trim('"');// Transformar o que o word está lendo para o texto da caixa de texto
                                     if (words[2 + contador].Contains("D")) //Se a palavra for igual á D, faça:
