@@ -102,20 +102,20 @@ namespace WindowsFormsApplication1
             // and changes nothing.
             if (e.State.ToString()=="Removing" || e.State.ToString()=="Removed") //Se o estado for Removing ou Removed ele ira remover o drive das areas file_path e drives
             {
-                foreach(string drives in outros_drives)
+                foreach(string drive in outros_drives)
                 {
-                    if(e.Disk.Name == drives)
+                    if(e.Disk.Name == drive)
                     {
                         contador_outros--;
-                        outros_drives.Remove(drives); // Remove o drive, para o evento seguinte não o contar de novo
+                        outros_drives.Remove(drive); // Remove o drive, para o evento seguinte não o contar de novo
                         break;
                     }
                 }
-                foreach (string drives in file_path)// Para cada drive que está na array drives, faça:
+                foreach (string caminho in file_path)// Para cada caminho que está na array file_path, faça:
                 {
                     // The match has to use the same "\line-up.csv" suffix as when the path was
                     // added, or the entry is never removed.
-                    if (drives == e.Disk.Name + "\\line-up.csv")// Se o arquivo na array drives estiver presente na array file_path, ele irá remover
+                    if (caminho == e.Disk.Name + "\\line-up.csv")// Se o caminho for o do drive removido, ele irá remover
                     {
                         file_path.Remove(e.Disk.Name + "\\line-up.csv");
                         if (file_path.Count == 0)
