@@ -182,7 +182,7 @@ namespace WindowsFormsApplication1
                 #endregion
                 #region Caixa Combinada
                 listaComboBox[i] = new ComboBox(); // Recebe caixas combinadas como variável para listaComboBox
-                listaComboBox[i].Font = new Font("Microsoft Sans Serif", 6.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))); // Tamanho da fonte na caixa Combinada
+                listaComboBox[i].Font = new Font("Microsoft Sans Serif", 6.75F, FontStyle.Regular, GraphicsUnit.Point, 0); // Tamanho da fonte na caixa Combinada
                 listaComboBox[i].FormattingEnabled = true; // Variavel true 
                 listaComboBox[i].Items.AddRange(new object[] {
                         "Digital",
@@ -259,7 +259,7 @@ namespace WindowsFormsApplication1
             // toolStripStatusLabel1
             // 
             //Configurações da toolStripStatusLabel1
-            this.toolStripStatusLabel1.BorderSides = ((ToolStripStatusLabelBorderSides)((((ToolStripStatusLabelBorderSides.Left | ToolStripStatusLabelBorderSides.Top) | ToolStripStatusLabelBorderSides.Right) | ToolStripStatusLabelBorderSides.Bottom)));
+            this.toolStripStatusLabel1.BorderSides = ToolStripStatusLabelBorderSides.Left | ToolStripStatusLabelBorderSides.Top | ToolStripStatusLabelBorderSides.Right | ToolStripStatusLabelBorderSides.Bottom;
             this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
             this.toolStripStatusLabel1.Size = new System.Drawing.Size(246, 20);
             // The constructor has already set the text when instruments were found, so it is
@@ -329,7 +329,6 @@ namespace WindowsFormsApplication1
             if (file_path.Count > 1) // Quando terá mais de um equipamento
             {
                 Form3 form3 = new Form3();
-                int teste = 0; // iterador variável
                 form3.pegar_drives(file_path); // Pega o file_path para dentro dentro do Form3
                 form3.ShowDialog(); // Abrir o Form3
                 // -2 is Form3's value when no choice was made, for example when the dialog is
@@ -340,7 +339,7 @@ namespace WindowsFormsApplication1
                     {
                         foreach (string lineup_Path in file_path) // Para cada arquivo guardado na file_path faça:
                         {
-                            StreamWriter sw = new StreamWriter(lineup_Path.ToString()); // Recebe o lineup_Path como variável para o StreamWriter com a variável sw
+                            StreamWriter sw = new StreamWriter(lineup_Path); // Recebe o lineup_Path como variável para o StreamWriter com a variável sw
                             for (int i = 0; i < 156; i++) //Para cada letra, faça:
                             {
                                 sw.Write(listaLabels[i].Text); // Recebe o texto da label (número) como variável para StreamWriter
@@ -363,7 +362,6 @@ namespace WindowsFormsApplication1
                                     sw.WriteLine("\"\""); // Escreve o tipo vazio e termina a linha, para o canal não se juntar ao próximo
                                 }
                             }
-                            teste++;
                             sw.Close(); // Fecha o arquivo csv
                         }
                         MessageBox.Show("Arquivo salvo nos equipamentos, eles já podem ser desconectados"); // Mensagem de sucesso
@@ -455,14 +453,14 @@ namespace WindowsFormsApplication1
                         {
                             // Only a token that parses as an integer starts a record; quoted name
                             // and type tokens fail the parse and are skipped.
-                            if (int.TryParse(words[i].ToString(), out numero_canal)) // Se a palavra da caixa de texto (words) for integer, faça:
+                            if (int.TryParse(words[i], out numero_canal)) // Se a palavra da caixa de texto (words) for integer, faça:
                             {
                                 for (int j = 0; j < 156; j++) // Para cada caixa de texto presente na interface, faça:
                                 {
                                     // The record goes to the box whose label holds the same
                                     // channel number, so the order of lines in the file does not
                                     // matter.
-                                    if (numero_canal == Convert.ToInt32(listaLabels[j].Text.ToString())) // Se o número do canal for igual ao da label, faça:
+                                    if (numero_canal == Convert.ToInt32(listaLabels[j].Text)) // Se o número do canal for igual ao da label, faça:
                                     {
                                         // This is the only reader that filters the name. It keeps
                                         // the quotes, which the following Trim removes, so a name
@@ -518,16 +516,15 @@ namespace WindowsFormsApplication1
                                         '\n',
                                         ',' }; //variável char que o separador do StreamReader é esse
                         string[] words = str.Split(separadores, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
-                        contador = 0; // iterador nativo       
                         // Same parsing as the multi-instrument branch, but without the character
                         // filter on the name.
                         for (; contador < words.Count() - 2; contador++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for
                         {
-                            if (int.TryParse(words[contador].ToString(), out numero_canal)) // Se a palavra da caixa de texto (words) for integer, faça:
+                            if (int.TryParse(words[contador], out numero_canal)) // Se a palavra da caixa de texto (words) for integer, faça:
                             {
                                 for (int j = 0; j < 156; j++) // Para cada caixa de texto presente na interface, faça:
                                 {
-                                    if (numero_canal == Convert.ToInt32(listaLabels[j].Text.ToString())) // Se o número do canal for igual ao da label, faça:
+                                    if (numero_canal == Convert.ToInt32(listaLabels[j].Text)) // Se o número do canal for igual ao da label, faça:
                                     {
                                         listaTextBox[j].Text = words[contador + 1].Trim('"');// Transformar o que o word está lendo para o texto da caixa de texto
                                         if (words[2 + contador].Contains("D")) //Se a palavra for igual á D, faça:
@@ -642,16 +639,15 @@ namespace WindowsFormsApplication1
                         '\n',
                         ',' }; //variável char que o separador do StreamReader é esse
                     string[] words = text.Split(separadores, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
-                    contador = 0;// Iterador nativo
                     // A record cut short at the end of the file is left unread, so the
                     // words[2 + contador] read stays inside the array.
                     for (; contador < words.Count() - 2; contador++)//O contador vai ser menor que o tamanho da string words * 2 + 156
                     {
-                        if (int.TryParse(words[contador].ToString(), out numero_canal))//Se a palavra da caixa de texto (words) for integer, faça:
+                        if (int.TryParse(words[contador], out numero_canal))//Se a palavra da caixa de texto (words) for integer, faça:
                         {
                             for (int j = 0; j < 156; j++)// Para cada caixa de texto presente na interface, faça:
                             {
-                                if (numero_canal == Convert.ToInt32(listaLabels[j].Text.ToString()))//Se o número do canal for igual ao da label, faça:
+                                if (numero_canal == Convert.ToInt32(listaLabels[j].Text))//Se o número do canal for igual ao da label, faça:
                                 {
                                     listaTextBox[j].Text = words[contador + 1].Trim('"');// Transformar o que o word está lendo para o texto da caixa de texto
                                     if (words[2 + contador].Contains("D")) //Se a palavra for igual á D, faça:
