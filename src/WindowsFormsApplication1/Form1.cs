@@ -449,7 +449,7 @@ namespace WindowsFormsApplication1
                         string[] words = str.Split(separadores, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
                         // The upper bound keeps the type token, read at i+2, inside the array; a
                         // record cut short at the end of the file is left unread.
-                        for (int i = 0; i < words.Count() - 2; i++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for 
+                        for (int i = 0; i < words.Count() - 2; i++) // O i vai até a antepenúltima palavra, para words[2 + i] estar dentro da string words
                         {
                             // Only a token that parses as an integer starts a record; quoted name
                             // and type tokens fail the parse and are skipped.
@@ -518,7 +518,7 @@ namespace WindowsFormsApplication1
                         string[] words = str.Split(separadores, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
                         // Same parsing as the multi-instrument branch, but without the character
                         // filter on the name.
-                        for (; contador < words.Count() - 2; contador++) // O i vai ser menor que o tamanho da string words * 2 + 156, caso o equipamento tenha só um canal escrito, ele não vai terminar o for
+                        for (; contador < words.Count() - 2; contador++) // O contador vai até a antepenúltima palavra, para words[2 + contador] estar dentro da string words
                         {
                             if (int.TryParse(words[contador], out numero_canal)) // Se a palavra da caixa de texto (words) for integer, faça:
                             {
@@ -641,7 +641,7 @@ namespace WindowsFormsApplication1
                     string[] words = text.Split(separadores, StringSplitOptions.RemoveEmptyEntries); //String que vai separar o StreamReader com o separador
                     // A record cut short at the end of the file is left unread, so the
                     // words[2 + contador] read stays inside the array.
-                    for (; contador < words.Count() - 2; contador++)//O contador vai ser menor que o tamanho da string words * 2 + 156
+                    for (; contador < words.Count() - 2; contador++)//O contador vai até a antepenúltima palavra, para words[2 + contador] estar dentro da string words
                     {
                         if (int.TryParse(words[contador], out numero_canal))//Se a palavra da caixa de texto (words) for integer, faça:
                         {
