@@ -26,17 +26,17 @@ namespace WindowsFormsApplication1
         {
             // Indexes above 156 would be out of range.
             lista_botoes = new Button[157]; // A lista de botões recebe 157 (156 usados e 1 para precaução)
-            int posicao_tamanho = 100;
+            int posicao_linha = 100;
             for (int i = 0; i < filepath.Count; i++) // Para cada botão que há na arraulist, criar o botão
             {
                 lista_botoes[i] = new Button();
                 // Every 10 buttons the row moves down 100 px and starts again at the left.
                 if (i % 10 == 0 && i != 0)
                 {
-                    posicao_tamanho += 100;
+                    posicao_linha += 100;
                 }
                 // Example: i = 13 gives a button at x = 30 + 3*70 = 240.
-                lista_botoes[i].Location = new Point(30+((i % 10)*70), posicao_tamanho); // Os botões dos equipamentos localizam onde ela vai ser criada
+                lista_botoes[i].Location = new Point(30+((i % 10)*70), posicao_linha); // Os botões dos equipamentos localizam onde ela vai ser criada
                 lista_botoes[i].Name = "Botoes" + i; // O nome do botão
                 lista_botoes[i].Size = new Size(60, 60); // Tamanho do botão dos equipamentos
                 // Remove(3, 11) keeps the first three characters. Example: "E:\line-up.csv"
